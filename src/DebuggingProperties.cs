@@ -43,7 +43,7 @@ namespace Sytazo.ComponentModel
         {
             var attribute = assembly?.GetCustomAttribute<DebuggableAttribute>();
             // Only EnableEditAndContinue counts; a missing attribute or null assembly gives false.
-            return attribute?.DebuggingFlags.HasFlag(DebuggableAttribute.DebuggingModes.EnableEditAndContinue) ?? default;
+            return attribute?.DebuggingFlags.HasFlag(DebuggableAttribute.DebuggingModes.EnableEditAndContinue) ?? false;
         }
     }
 }
